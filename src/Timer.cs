@@ -1,0 +1,145 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityEngine.UI;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+
+/// <summary>
+/// Counts up from RunTimer, or down from timeAvailable when showTimeLeft is set, and separately
+/// counts count down once per second.
+/// </summary>
+[Serializable]
+public class Timer : MonoBehaviour
+{
+	public bool run;
+
+	public bool end = true;
+
+	public bool showTimeLeft;
+
+	public float timeAvailable = 120;
+
+	public GameObject hide_me;
+
+	public bool timeEnd;
+
+	public Text Counter;
+
+	public Text timeLeft;
+
+	public float startTime;
+
+	public float endTime;
+
+	public float curTime;
+
+	public string curStrTime;
+
+	public bool pause;
+
+	public int count;
+
+	public GUIText guiTimer;
+
+	/// <summary>
+	/// Needs an object at "GUI/Timer" with a GUIText, or Update fails on the label.
+	/// </summary>
+	public virtual void Awake()
+	{
+		guiTimer = (GUIText)GameObject.Find("GUI/Timer").GetComponent(typeof(GUIText));
+	}
+
+	public virtual void Start()
+	{
+		// Timerreducer runs every second from the first frame, whatever run or pause are.
+		InvokeRepeating("Timerreducer", 0, 1);
+	}
+
+	public virtual void PauseTimer(bool @bool)
+	{
+		pause = @bool;
+	}
+
+	public virtual void EndTimer()
+	{
+		// Already stopped, so a second call keeps the first endTime.
+		if (end)
+		{
+			return;
+		}
+		run = false;
+		end = true;
+		endTime = Time.time;
+		curTime = endTime - startTime;
+		int num = (int)(curTime / 60f);
+		int num2 = (int)(curTime % 60f);
+		// Hundredths: 75.456s gives 01:15:45.
+		int num3 = (int)(curTime * 100f % 100f);
+		curStrTime = string.Format("{0:00}:{1:00}:{2:00}", num, num2, num3);
+	}
+
+	public virtual void RunTimer()
+	{
+		run = true;
+		end = false;
+		startTime = Time.time;
+	}
+
+	public virtual void Timerreducer()
+	{
+		if (count > 0)
+		{
+			count--;
+		}
+		else
+		{
+			// Runs on every tick once count reaches zero, not only once.
+			hide_me.SetActive(false);
+		}
+	}
+
+	public virtual void Update()
+	{
+		if (pause)
+		{
+			// Pushing startTime forward keeps paused time out of the elapsed time.
+			startTime += Time.deltaTime;
+		}
+		else
+		{
+			if (run)
+			{
+				curTime = Time.time - startTime;
+			}
+			else
+			{
+				curTime = endTime - startTime;
+			}
+			float num = curTime;
+			if (showTimeLeft)
+			{
+				num = timeAvailable - curTime;
+				// At or below zero the shown time clamps to 00:00:00 and the level is marked done
+				// every frame.
+				if (!(num > 0f))
+				{
+					timeEnd = true;
+					num = 0;
+					((EndLevelScript)((Component)this).GetComponent(typeof(EndLevelScript))).done = true;
+				}
+			}
+			int num2 = (int)(num / 60f);
+			int num3 = (int)(num % 60f);
+			int num4 = (int)(num * 100f % 100f);
+			curStrTime = string.Format("{0:00}:{1:00}:{2:00}", num2, num3, num4);
+			guiTimer.text = RuntimeServices.op_Addition("Time : ", curStrTime);
+			timeLeft.text = RuntimeServices.op_Addition("", curStrTime);
+			Counter.text = RuntimeServices.op_Addition("", count);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

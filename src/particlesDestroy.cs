@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+
+[Serializable]
+public class particlesDestroy : MonoBehaviour
+{
+	private ParticleSystem thisParticleSystem;
+
+	/// <summary>
+	/// Removes the whole object when the effect does not loop.
+	/// </summary>
+	public virtual void Start()
+	{
+		thisParticleSystem = (ParticleSystem)((Component)this).GetComponent(typeof(ParticleSystem));
+		if (!thisParticleSystem.loop)
+		{
+			// Delay is one particle lifetime, so the last particles may still be alive.
+			UnityEngine.Object.Destroy(((Component)this).gameObject, thisParticleSystem.startLifetime);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
