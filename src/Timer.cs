@@ -104,7 +104,7 @@ public class Timer : MonoBehaviour
 		if (pause)
 		{
 			// Pushing startTime forward keeps paused time out of the elapsed time.
-			startTime += Time.deltaTime;
+			startTime += run ? Time.deltaTime : 0;
 		}
 		else
 		{

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static UnityEngine.GameObject;
 
-// One class, so tests run one at a time, each on a new scene from the start.
+// One class, so tests run one at a time, each on a new scene.
 public class JobTests
 {
 	readonly Timer timer = Program.BuildLevel();
@@ -30,6 +30,9 @@ public class JobTests
 		timer.PauseTimer(false);
 		Frames(0.25f);
 		timer.EndTimer();
+		timer.PauseTimer(true);
+		Frames(1);
+		timer.PauseTimer(false);
 		Frames(1);
 		timer.EndTimer();
 		Assert.Equal("01:01:75", timer.curStrTime);
