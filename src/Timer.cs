@@ -1,9 +1,6 @@
 using System;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 
 /// <summary>
 /// Counts up from RunTimer, or down from timeAvailable when showTimeLeft is set, and separately
@@ -133,9 +130,9 @@ public class Timer : MonoBehaviour
 			int num3 = (int)(num % 60f);
 			int num4 = (int)(num * 100f % 100f);
 			curStrTime = string.Format("{0:00}:{1:00}:{2:00}", num2, num3, num4);
-			guiTimer.text = RuntimeServices.op_Addition("Time : ", curStrTime);
-			timeLeft.text = RuntimeServices.op_Addition("", curStrTime);
-			Counter.text = RuntimeServices.op_Addition("", count);
+			guiTimer.text = "Time : " + curStrTime;
+			timeLeft.text = curStrTime;
+			Counter.text = count.ToString();
 		}
 	}
 

@@ -1,4 +1,4 @@
-// Plain stand-ins for Unity (the host) and the UnityScript runtime: what the scripts call, and frames.
+// Plain stand-in for Unity (the host): what the scripts call, and frames.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -105,16 +105,4 @@ namespace UnityEngine.UI
 	{
 		public string text;
 	}
-}
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		public static string op_Addition(string a, object b) => a + b;
-	}
-}
-
-namespace UnityScript.Lang
-{
 }
