@@ -53,9 +53,9 @@ public class Timer : MonoBehaviour
 		InvokeRepeating("Timerreducer", 0, 1);
 	}
 
-	public virtual void PauseTimer(bool @bool)
+	public virtual void PauseTimer(bool paused)
 	{
-		pause = @bool;
+		pause = paused;
 	}
 
 	public virtual void EndTimer()
@@ -69,11 +69,11 @@ public class Timer : MonoBehaviour
 		end = true;
 		endTime = Time.time;
 		curTime = endTime - startTime;
-		int num = (int)(curTime / 60f);
-		int num2 = (int)(curTime % 60f);
+		int minutes = (int)(curTime / 60f);
+		int seconds = (int)(curTime % 60f);
 		// Hundredths: 75.456s gives 01:15:45.
-		int num3 = (int)(curTime * 100f % 100f);
-		curStrTime = string.Format("{0:00}:{1:00}:{2:00}", num, num2, num3);
+		int hundredths = (int)(curTime * 100f % 100f);
+		curStrTime = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, hundredths);
 	}
 
 	public virtual void RunTimer()
@@ -113,23 +113,23 @@ public class Timer : MonoBehaviour
 			{
 				curTime = endTime - startTime;
 			}
-			float num = curTime;
+			float shownTime = curTime;
 			if (showTimeLeft)
 			{
-				num = timeAvailable - curTime;
+				shownTime = timeAvailable - curTime;
 				// At or below zero the shown time clamps to 00:00:00 and the level is marked done
 				// every frame.
-				if (!(num > 0f))
+				if (!(shownTime > 0f))
 				{
 					timeEnd = true;
-					num = 0;
+					shownTime = 0;
 					((EndLevelScript)((Component)this).GetComponent(typeof(EndLevelScript))).done = true;
 				}
 			}
-			int num2 = (int)(num / 60f);
-			int num3 = (int)(num % 60f);
-			int num4 = (int)(num * 100f % 100f);
-			curStrTime = string.Format("{0:00}:{1:00}:{2:00}", num2, num3, num4);
+			int minutes = (int)(shownTime / 60f);
+			int seconds = (int)(shownTime % 60f);
+			int hundredths = (int)(shownTime * 100f % 100f);
+			curStrTime = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, hundredths);
 			guiTimer.text = "Time : " + curStrTime;
 			timeLeft.text = curStrTime;
 			Counter.text = count.ToString();
