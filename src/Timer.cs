@@ -123,7 +123,7 @@ public class Timer : MonoBehaviour
 				{
 					timeEnd = true;
 					shownTime = 0;
-					((EndLevelScript)((Component)this).GetComponent(typeof(EndLevelScript))).done = true;
+					((EndLevelScript)GetComponent(typeof(EndLevelScript))).done = true;
 				}
 			}
 			int minutes = (int)(shownTime / 60f);

@@ -11,11 +11,11 @@ public class particlesDestroy : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		thisParticleSystem = (ParticleSystem)((Component)this).GetComponent(typeof(ParticleSystem));
+		thisParticleSystem = (ParticleSystem)GetComponent(typeof(ParticleSystem));
 		if (!thisParticleSystem.loop)
 		{
 			// Delay is one particle lifetime, so the last particles may still be alive.
-			UnityEngine.Object.Destroy(((Component)this).gameObject, thisParticleSystem.startLifetime);
+			Destroy(gameObject, thisParticleSystem.startLifetime);
 		}
 	}
 
